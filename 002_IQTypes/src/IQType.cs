@@ -69,10 +69,9 @@ namespace IQTypes
 
 
 		/// <summary>
-		/// Returns a new record with the fields copied one by one. Description is not copied, so it
-		/// is null on the result. Strings are shared references, which is harmless because .NET
-		/// strings are immutable. A field added to this class stays at its default in copies unless
-		/// it is also assigned here.
+		/// Returns a new record with the fields copied one by one. Strings are shared references,
+		/// which is harmless because .NET strings are immutable. A field added to this class stays
+		/// at its default in copies unless it is also assigned here.
 		/// </summary>
 		public IQ_CountRecord Copy()
 		{
@@ -90,6 +89,7 @@ namespace IQTypes
 			objCountRecord.AreaName = this.AreaName;
 			objCountRecord.Side = this.Side;
 			objCountRecord.SideName = this.SideName;
+			objCountRecord.Description = this.Description;
 			objCountRecord.CountType = this.CountType;
 			objCountRecord.Entry_Exit = this.Entry_Exit;
 			objCountRecord.Count = this.Count;
@@ -175,9 +175,8 @@ namespace IQTypes
 
 
 		/// <summary>
-		/// Field-by-field copy. Rank is not assigned, so the copy always has Rank 0 whatever the
-		/// source holds. Fields added later also need a line here, or copies will leave them at
-		/// their defaults.
+		/// Field-by-field copy. Fields added later also need a line here, or copies will leave them
+		/// at their defaults.
 		/// </summary>
 		public IQ_EndOfQueRecord Copy()
 		{
@@ -195,6 +194,7 @@ namespace IQTypes
 			objQPlaceRecord.AreaID = this.AreaID;
 			objQPlaceRecord.AreaName = this.AreaName;
 			objQPlaceRecord.Ref = this.Ref;
+			objQPlaceRecord.Rank = this.Rank;
 			objQPlaceRecord.Used = this.Used;
 
 			return objQPlaceRecord;

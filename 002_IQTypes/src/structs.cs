@@ -154,10 +154,7 @@ namespace IQTypes
         public long Size;
         public long Avialable;
     } ;
-    /// <summary>
-    /// This struct has no [Serializable] attribute, unlike the types around it. Do not embed it in
-    /// a serialized record as it stands.
-    /// </summary>
+    [Serializable]
     public struct IQ_Resolution
     {
         public short Width;
