@@ -2,10 +2,7 @@ namespace IQSystemServer
 {
 	using System;
 	using System.Drawing;
-	using System.ComponentModel;
 	using System.Collections;
-	using System.Runtime.CompilerServices;
-	using Microsoft.VisualC;
 
 
 	#region CApplicationLogRecord

@@ -1,7 +1,5 @@
 using System;
 using System.Collections;
-using Microsoft.VisualC;
-using System.Runtime.CompilerServices;
 
 
 namespace IQTypes
