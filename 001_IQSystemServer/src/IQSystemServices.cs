@@ -543,12 +543,12 @@ namespace IQSystemServer
         {
             // Copies the delegate before the null test so a subscriber removed on another thread
             // between the check and the call cannot cause a NullReferenceException.
-            RemoteNotifyClient tmp = MessageArrivedLocally;
+            RemoteNotifyClient handler = MessageArrivedLocally;
 
             // With no subscribers the message is dropped silently rather than queued.
-            if (tmp != null)
+            if (handler != null)
             {
-                tmp(msg);
+                handler(msg);
             }
         }
 
@@ -556,22 +556,22 @@ namespace IQSystemServer
         {
             // Same copy-then-test pattern as for messages, so a concurrent unsubscribe cannot null
             // the field mid-raise.
-            Notify_Environ_Svr_Mega_Imgs tmp = ImgsArrivedLocally;
+            Notify_Environ_Svr_Mega_Imgs handler = ImgsArrivedLocally;
 
-            if (tmp != null)
+            if (handler != null)
             {
-                tmp(Mega_Img);
+                handler(Mega_Img);
             }
         }
 
         protected void raise_RegosArrivedLocally(string[] Rego)
         {
             // Same copy-then-test pattern; with no subscribers the readings are discarded.
-            Rego_Reding_From_Environ_Svr tmp = RegosArrivedLocally;
+            Rego_Reding_From_Environ_Svr handler = RegosArrivedLocally;
 
-            if (tmp != null)
+            if (handler != null)
             {
-                tmp(Rego);
+                handler(Rego);
             }
         }
     }

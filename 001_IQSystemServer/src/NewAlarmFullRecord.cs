@@ -6,7 +6,7 @@ namespace IQSystemServer
 
     public delegate void Notify_Environ_Svr_Mega_Imgs(IQTypes.IQ_Hawk_Image_Block Mega_Img);
 
-    public delegate void RemoteNotifyClient(int[] str);
+    public delegate void RemoteNotifyClient(int[] msg);
 
     /// <summary>
     /// Marked serializable so the record can be copied across process or remoting boundaries; every
