@@ -481,8 +481,8 @@ namespace IQSystemServer
 		public Bitmap pBmp;
 
 		/// <summary>
-		/// Remoting and serialization need a public parameterless constructor; fields are set by
-		/// the caller afterwards.
+		/// Creates an empty image record; fields are set by the caller afterwards. Serialization
+		/// does not call it when a copy is read back.
 		/// </summary>
 		public CAiImage()
 		{

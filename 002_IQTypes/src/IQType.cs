@@ -60,8 +60,8 @@ namespace IQTypes
 
 		public string DomainServerName;
 		/// <summary>
-		/// UpdateCountingFrequency is a float here, while IQ_CrowdRecord uses Single for
-		/// CountingFrequency and IQ_FilterRegion uses double. Values passed between these records
+		/// UpdateCountingFrequency is a float, like CountingFrequency in IQ_CrowdRecord, while
+		/// IQ_FilterRegion uses double. Values passed between these records and IQ_FilterRegion
 		/// change precision accordingly.
 		/// </summary>
 		public float UpdateCountingFrequency;
